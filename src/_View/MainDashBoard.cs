@@ -25,6 +25,10 @@ namespace JalmeLio._View
         private Form activeForm = null;
         private Form1 form1;
         public static OnStatus onStatus;
+        // One player for the window: on Mono each PlayLooping starts one more loop instead of
+        // replacing the sound, so the loop starts only when the alarm begins.
+        private SoundPlayer sound = new SoundPlayer(Resources.alarm);
+        private bool isAlarmPlaying = false;
         public MainDashBoard(Form1 form1 ,Root root , string loginAccount)
         {
             this.root = root;
@@ -183,6 +187,7 @@ namespace JalmeLio._View
                 this.form1.Close();
             }
             timer_GetValue.Stop();
+            sound.Stop();
             base.OnClosing(e);
         }
 
@@ -236,10 +241,9 @@ namespace JalmeLio._View
                 }
             }
             //警報
-            SoundPlayer sound = new SoundPlayer();
-            sound.Stream = Resources.alarm;
-            if(isAlarm) sound.PlayLooping();
-            else sound.Stop();
+            if(isAlarm && !isAlarmPlaying) sound.PlayLooping();
+            else if(!isAlarm) sound.Stop();
+            isAlarmPlaying = isAlarm;
         }
 
         private int getIndex(Control.ControlCollection controls , string sid)

@@ -1,5 +1,5 @@
 using JalmeLio._Module.Entitiies;
-using JalmeLio._Module.Entitiies.Monitor;
+using static JalmeLio._Module.Entitiies.Monitor;
 using System;
 
 namespace JalmeLio._View

@@ -6,6 +6,8 @@ namespace JalmeLio._Module.Entitiies
 {
     public class Monitor
     {
+        public enum command_status { PV, IH, IL, EH, EL, CR, DP, CHL, SW }
+
         public class Row
         {
             public String PV { get; set; }
