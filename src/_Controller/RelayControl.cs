@@ -110,9 +110,11 @@ namespace JalmeLio._Controller
                 item.Tag = e;
                 item.toggle_Mode = mode[e] == 'A';
                 item.button_Mode = status[e] == '1';
-                // Setting Checked here can raise CheckedChanged, which triggers modeToggleChange
-                // and a send whenever the polled mode differs from the toggle.
+                // Setting Checked raises CheckedChanged, so modeToggleChange is detached meanwhile:
+                // only the user's toggle sends.
+                item.getToggle.CheckedChanged -= modeToggleChange;
                 item.getToggle.Checked = mode[e] == 'A';
+                item.getToggle.CheckedChanged += modeToggleChange;
                 // Control names embed the index so the click handlers can find which panel raised
                 // the event.
                 item.getButton.Name = string.Format("Button{0}", e);

@@ -242,10 +242,11 @@ namespace JalmeLio._Controller
                 chart_DataShow.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
                 chart_DataShow.ChartAreas[0].AxisY.Maximum = maxValue + 20;
                 chart_DataShow.ChartAreas[0].AxisY.Minimum = minValue - 5;
-                chart_DataShow.MouseMove += new MouseEventHandler(chart1_MouseMove);
-                chart_DataShow.MouseWheel += new MouseEventHandler(chartMouseWheel);
                 panel_WaitingUI.Visible = false;
             }
+            // Subscribed once, not once a series, so that one wheel step halves the view.
+            chart_DataShow.MouseMove += new MouseEventHandler(chart1_MouseMove);
+            chart_DataShow.MouseWheel += new MouseEventHandler(chartMouseWheel);
         }
 
 
