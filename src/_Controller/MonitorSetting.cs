@@ -58,9 +58,8 @@ namespace JalmeLio._Controller
         /// </summary>
         private async void init()
         {
-            // This hides the waiting panel that the parameterless constructor just showed, before
-            // the request starts, so the spinner never appears during the first load.
-            panel_WaitingUI.Visible = false;
+            // The waiting panel shows during the first load; initUI hides it, as update does.
+            panel_WaitingUI.Visible = true;
             label_Name.Text = "裝置名稱: " + sensor.sname;
             label_Sid.Text = "裝置編號: " + sensor.sid;
             string sendAPI = Monitor_API.getSetting(sensor.sid);

@@ -24,7 +24,7 @@ namespace JalmeLio.Tests
 
         public Cloud()
         {
-            string here = Path.GetDirectoryName(typeof(Cloud).Assembly.Location);
+            string here = Path.GetDirectoryName(new Uri(typeof(Cloud).Assembly.CodeBase).LocalPath);
             string root = here;
             while (!File.Exists(Path.Combine(root, "stubs", "sensor_cloud.py"))) root = Path.GetDirectoryName(root);
             ProcessStartInfo start = new ProcessStartInfo("python3", string.Format("\"{0}\" \"{1}\" 0",
@@ -151,22 +151,20 @@ namespace JalmeLio.Tests
 
         /// <summary>
         /// Handles the next modal window that answer accepts, from a timer that runs inside its
-        /// modal loop.
+        /// modal loop. A window is answered from the tick after the one that first sees it, as
+        /// Mono may run a tick while ShowDialog still sets it up.
         /// </summary>
         public static void OnModal(Func<Form, bool> answer)
         {
+            HashSet<Form> seen = new HashSet<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+                if (open.Any(form => form.Modal && form.Visible && !seen.Add(form) && answer(form)))
                 {
-                    if (form.Modal && form.Visible && answer(form))
-                    {
-                        timer.Stop();
-                        timer.Dispose();
-                        return;
-                    }
+                    timer.Dispose();
                 }
             };
             timer.Start();
@@ -210,6 +208,20 @@ namespace JalmeLio.Tests
             MainDashBoard main = WaitOpen<MainDashBoard>();
             Until(() => Field<Panel>(main, "panel_SensorContent").Controls.Count > 0, "sensor buttons");
             return main;
+        }
+
+        public static Control SensorButton(MainDashBoard main, string sid)
+        {
+            return Field<Panel>(main, "panel_SensorContent").Controls[sid];
+        }
+
+        public static ChildDashBoard DevicePage(MainDashBoard main, string sid)
+        {
+            ((Button)SensorButton(main, sid)).PerformClick();
+            ChildDashBoard page = Field<Panel>(main, "panel_Display").Controls.OfType<ChildDashBoard>().Single();
+            TableLayoutPanel cells = Field<TableLayoutPanel>(page, "panel_Display");
+            Until(() => cells.Controls.Count > 0 && ((DisplayItem)cells.Controls[0]).lbValue != "----", "filled cells");
+            return page;
         }
     }
 }

@@ -55,20 +55,6 @@ namespace JalmeLio.Tests
             });
         }
 
-        private static Control Button(MainDashBoard main, string sid)
-        {
-            return Field<Panel>(main, "panel_SensorContent").Controls[sid];
-        }
-
-        private static ChildDashBoard DevicePage(MainDashBoard main, string sid)
-        {
-            ((Button)Button(main, sid)).PerformClick();
-            ChildDashBoard page = Field<Panel>(main, "panel_Display").Controls.OfType<ChildDashBoard>().Single();
-            TableLayoutPanel cells = Field<TableLayoutPanel>(page, "panel_Display");
-            Until(() => cells.Controls.Count > 0 && ((DisplayItem)cells.Controls[0]).lbValue != "----", "filled cells");
-            return page;
-        }
-
         private static string[] Cells(ChildDashBoard page, Func<DisplayItem, string> text)
         {
             return Field<TableLayoutPanel>(page, "panel_Display").Controls.Cast<DisplayItem>().Select(text).ToArray();
@@ -86,12 +72,12 @@ namespace JalmeLio.Tests
                 Assert.Equal("溫室(S1_2)", content.Controls[0].Text);
 
                 // The board shows the out-of-range S1_2 until it is bound to S2, which is in range.
-                Until(() => Button(main, "M1").BackColor == Color.Red, "red board");
-                Assert.Equal(Color.Red, Button(main, "S1_2").BackColor);
-                Assert.Equal(Color.Gray, Button(main, "S2").BackColor);
+                Until(() => SensorButton(main, "M1").BackColor == Color.Red, "red board");
+                Assert.Equal(Color.Red, SensorButton(main, "S1_2").BackColor);
+                Assert.Equal(Color.Gray, SensorButton(main, "S2").BackColor);
                 Assert.True(Field<bool>(main, "isAlarmPlaying"));
                 new APIConnect().sendGet(Monitor_API.changeBindJSC("M1", "S2"));
-                Until(() => Button(main, "M1").BackColor == Color.Gray, "gray board");
+                Until(() => SensorButton(main, "M1").BackColor == Color.Gray, "gray board");
             });
         }
 
@@ -101,7 +87,7 @@ namespace JalmeLio.Tests
             Run(() =>
             {
                 MainDashBoard main = Dashboard("quiet", "pw4");
-                Until(() => Button(main, "Q1").BackColor == Color.Red, "red button");
+                Until(() => SensorButton(main, "Q1").BackColor == Color.Red, "red button");
                 Pump(1.5);
                 Assert.False(Field<bool>(main, "isAlarmPlaying"));
             });
