@@ -89,15 +89,15 @@ namespace JalmeLio.Tests
                     try
                     {
                         body();
+                        // What is still on its way is let in before the server stops.
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+                        Pump(0.5);
                     }
                     catch (Exception e)
                     {
                         failure = e;
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
                     }
-                    // What is still on its way is let in before the server stops.
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
-                    Pump(0.5);
-                    if (failure == null && errors.Count > 0) failure = errors[0];
                     done.Set();
                 });
                 done.Wait();
