@@ -186,11 +186,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
             return ScaleView.ViewMinimum + (plot.Bottom - position) * span / plot.Height;
         }
 
-        internal float ValueToPixel(double value)
+        /// <summary>
+        /// The value-to-pixel mapping of the current view, worked out once for a whole paint: the
+        /// view of an axis without Minimum or Maximum spans every point.
+        /// </summary>
+        internal Func<double, float> ValueToPixel()
         {
             Rectangle plot = area.PlotRectangle();
-            double share = (value - ScaleView.ViewMinimum) / (ScaleView.ViewMaximum - ScaleView.ViewMinimum);
-            return isX ? (float)(plot.Left + share * plot.Width) : (float)(plot.Bottom - share * plot.Height);
+            double minimum = ScaleView.ViewMinimum;
+            double span = ScaleView.ViewMaximum - minimum;
+            if (isX) return value => (float)(plot.Left + (value - minimum) / span * plot.Width);
+            return value => (float)(plot.Bottom - (value - minimum) / span * plot.Height);
         }
     }
 
@@ -297,6 +303,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 g.DrawString(area.AxisY.ScaleView.ViewMaximum.ToString("0.##"), Font, Brushes.Black, plot.Left - 58, plot.Top);
                 g.DrawString(area.AxisY.ScaleView.ViewMinimum.ToString("0.##"), Font, Brushes.Black, plot.Left - 58, plot.Bottom - Font.Height);
                 g.SetClip(plot);
+                Func<double, float> toX = area.AxisX.ValueToPixel();
+                Func<double, float> toY = area.AxisY.ValueToPixel();
                 foreach (Series series in Series)
                 {
                     if (series.Points.Count < 2) continue;
@@ -304,7 +312,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     for (int i = 0; i < line.Length; i++)
                     {
                         DataPoint point = series.Points[i];
-                        line[i] = new PointF(area.AxisX.ValueToPixel(point.XValue), area.AxisY.ValueToPixel(point.YValues[0]));
+                        line[i] = new PointF(toX(point.XValue), toY(point.YValues[0]));
                     }
                     using (Pen pen = new Pen(series.Color, series.BorderWidth))
                     {
