@@ -38,6 +38,12 @@ namespace JalmeLio.Tests
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + line.Substring(line.LastIndexOf(':') + 1));
         }
 
+        /// <summary>Stops the server from answering, or lets it go on.</summary>
+        public void Hold(bool held)
+        {
+            Process.Start("kill", (held ? "-STOP " : "-CONT ") + server.Id).WaitForExit();
+        }
+
         public void Dispose()
         {
             server.Kill();

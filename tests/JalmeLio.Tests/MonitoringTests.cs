@@ -292,9 +292,10 @@ namespace JalmeLio.Tests
                 Assert.Equal(new[] { "關", "開" }, panels.Select(p => p.getButton.Text));
                 Assert.Equal(new[] { true, true }, panels.Select(p => p.getToggle.Checked));
 
+                // The click turns the tile to 開 before the update is sent, so the wait is on the server.
                 panels[0].getButton.PerformClick();
-                Until(() => panels[0].getButton.Text == "開", "relay 1 on");
-                Assert.Equal("11_AA", RelayState());
+                Until(() => RelayState() == "11_AA", "relay 1 on");
+                Assert.Equal("開", panels[0].getButton.Text);
 
                 panels[1].getToggle.Checked = false;
                 Until(() => RelayState() == "11_AM", "relay 2 manual");

@@ -24,11 +24,15 @@ namespace JalmeLio.Tests
             cloud.Dispose();
         }
 
-        private static MonitorSetting BoardSettings(out bool waitingShown)
+        private MonitorSetting BoardSettings(out bool waitingShown)
         {
-            Click(DevicePage(Dashboard("boss", "pw1"), "M1"), "button_ShowChart");
+            ChildDashBoard page = DevicePage(Dashboard("boss", "pw1"), "M1");
+            // Held, the server can't answer the first load before the panel is looked at.
+            cloud.Hold(true);
+            Click(page, "button_ShowChart");
             MonitorSetting settings = Open<MonitorSetting>();
             waitingShown = Field<Panel>(settings, "panel_WaitingUI").Visible;
+            cloud.Hold(false);
             Until(() => Field<Panel>(settings, "panel_Left").Controls.Count == 3 && !Field<Panel>(settings, "panel_WaitingUI").Visible, "row buttons");
             return settings;
         }
