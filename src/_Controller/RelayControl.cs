@@ -62,6 +62,7 @@ namespace JalmeLio._Controller
                 {
                     RelayPanelItem item = new RelayPanelItem();
                     item.Width = panel_RelayControlBoard.Width / 2 - 18;
+                    panel_RelayControlBoard.Controls.Add(item);
                     Point point;
                     if (i == 0)
                     {
@@ -74,7 +75,6 @@ namespace JalmeLio._Controller
                     item.getButton.Click += (sander, EventArgs) => { switchButtonClick(sander, EventArgs); };
                     item.getToggle.CheckedChanged += modeToggleChange;
                     item.Location = point;
-                    panel_RelayControlBoard.Controls.Add(item);
                     Y++;
                 }
                 refrushView(split[0], split[1]);

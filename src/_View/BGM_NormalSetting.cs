@@ -45,8 +45,8 @@ namespace JalmeLio._View
         {
             var button = (IconButton)sender;
             var setting = (Setting)button.Tag;
-            // respond must be assigned before any button is clicked.
-            respond.settingRespond(setting, dp);
+            // respond must be assigned before any button is clicked. CR is a switch: sent as typed.
+            respond.settingRespond(setting, setting.type == Monitor_API.CR ? 0 : dp);
         }
 
         /// <summary>

@@ -289,6 +289,7 @@ namespace JalmeLio.Tests
             {
                 RelayPanelItem[] panels = Panels(Relays());
                 Assert.Equal("風扇", panels[0].lbTitle);
+                Assert.True(panels[1].Top >= panels[0].Bottom, panels[1].Top + " < " + panels[0].Bottom);
                 Assert.Equal(new[] { "關", "開" }, panels.Select(p => p.getButton.Text));
                 Assert.Equal(new[] { true, true }, panels.Select(p => p.getToggle.Checked));
 

@@ -113,6 +113,15 @@ namespace JalmeLio.Tests
                 Until(() => items[0].lbValue == "4.25", "scaled value");
                 Assert.True(stayedOpen);
 
+                // CR is a switch: sent as typed, not scaled by the row's DP 2.
+                Set<BGM_NormalSettingDialog>(items[5], dialog =>
+                {
+                    Field<TextBox>(dialog, "textBox_InputValue").Text = "1";
+                    Click(dialog, "metroButton_OK");
+                    return true;
+                });
+                Until(() => items[5].lbValue == "1", "colour switch");
+
                 Set<BGM_NumberPickerDialog>(items[6], dialog =>
                 {
                     NumericUpDown picker = Field<NumericUpDown>(dialog, "numericUpDown_Picker");
