@@ -54,10 +54,24 @@ namespace MetroFramework.Controls
         public bool UseSelectable { get; set; }
     }
 
+    /// <summary>A CheckBox whose text is its state: "On" or "Off", or none without DisplayStatus.</summary>
     public class MetroToggle : CheckBox
     {
-        public bool DisplayStatus { get; set; }
+        private bool displayStatus = true;
+
+        public bool DisplayStatus
+        {
+            get { return displayStatus; }
+            set { displayStatus = value; Invalidate(); }
+        }
+
         public bool UseSelectable { get; set; }
+
+        public override string Text
+        {
+            get { return !displayStatus ? "" : Checked ? "On" : "Off"; }
+            set { }
+        }
     }
 
     /// <summary>Draws a plain arc in place of the animated spinner.</summary>
