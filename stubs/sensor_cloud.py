@@ -206,9 +206,7 @@ class Cloud:
     def device_monitor(self, company, sensor):
         if 'monitor' not in sensor:
             raise NotFound('not a display board')
-        monitor = sensor['monitor']
-        bound = self.sensor({'cid': company['cid'], 'sid': monitor['bind']})
-        return dict(monitor, bindRow=str(len(bound['type'])))
+        return dict(sensor['monitor'], bindRow=str(len(self.source(company, sensor)['type'])))
 
     def device_data(self, q):
         return self.device_monitor(self.company(q), self.sensor(q))
