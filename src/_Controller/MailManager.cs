@@ -41,14 +41,15 @@ namespace JalmeLio._Controller
         /// </summary>
         private async void getData()
         {
-            // Set before the list is cleared and held until every item is added. Only then may
-            // check events reach the API.
-            isIniting = true;
-            listView1.Items.Clear();
             listView1.CheckBoxes = true;
             string respond = await new APIConnect().sendGet(APIs.GET_EMAIL_LIST());
             Console.WriteLine(respond);
             List<EmailEntity> list = JsonConvert.DeserializeObject<List<EmailEntity>>(respond);
+            // Set before the list is cleared and held until every item is added. Only then may
+            // check events reach the API. Both come after the await, so a reload that answers
+            // later replaces the list rather than adding to it.
+            isIniting = true;
+            listView1.Items.Clear();
 
             for (int i = 0; i < list.Count; i++)
             {
@@ -103,6 +104,7 @@ namespace JalmeLio._Controller
             // The dialog calls back one of the onOKClick overloads: one argument adds, two modify.
             createEmailDialog.buttonClick = this;
             createEmailDialog.ShowDialog();
+            createEmailDialog.Dispose();
         }
 
         private async void receiveStatusChange(object sender, ItemCheckEventArgs e)
@@ -134,6 +136,7 @@ namespace JalmeLio._Controller
             CreateEmailDialog createEmailDialog = new CreateEmailDialog(originMail);
             createEmailDialog.buttonClick = this;
             createEmailDialog.ShowDialog();
+            createEmailDialog.Dispose();
         }
 
         // 編輯

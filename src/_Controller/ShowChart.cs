@@ -242,8 +242,8 @@ namespace JalmeLio._Controller
                 chart_DataShow.ChartAreas[0].AxisX.ScaleView.Zoomable = true;
                 chart_DataShow.ChartAreas[0].AxisY.Maximum = maxValue + 20;
                 chart_DataShow.ChartAreas[0].AxisY.Minimum = minValue - 5;
-                panel_WaitingUI.Visible = false;
             }
+            panel_WaitingUI.Visible = false;
             // Subscribed once, not once a series, so that one wheel step halves the view.
             chart_DataShow.MouseMove += new MouseEventHandler(chart1_MouseMove);
             chart_DataShow.MouseWheel += new MouseEventHandler(chartMouseWheel);
@@ -357,7 +357,7 @@ namespace JalmeLio._Controller
                     sb.Append("\n");
                 }
             }
-            if (sb.Length == 0)
+            if (sb.ToString().Trim().Length == 0)
                 tooltip.Hide(chart_DataShow);
             else
                 tooltip.Show(sb.ToString(), chart_DataShow, e.Location.X + 30, e.Location.Y - 15);
@@ -423,11 +423,11 @@ namespace JalmeLio._Controller
             string start = currentStart.ToString("yyyy/MM/dd,HH:mm:ss");
             string end = currentNow.ToString("yyyy/MM/dd,HH:mm:ss");
             // Interval "1" requests every record in the current start-to-end window, whatever
-            // interval is drawn on the chart. The result replaces the cached data the chart and
-            // hover use.
+            // interval is drawn on the chart. The result is kept apart from the cached data that
+            // the line selector redraws.
             string sendAPI = APIs.GET_HISTORY_DATA(sensor.sid, start, end, "1");
             string respond = await new module.APIConnect().sendGet(sendAPI);
-            data = JsonConvert.DeserializeObject<HistoryDataEntity>(respond);
+            HistoryDataEntity exportData = JsonConvert.DeserializeObject<HistoryDataEntity>(respond);
 
             //輸出路徑是目前工作目錄下的 GalroviaExport
             string path = Environment.CurrentDirectory + "\\GalroviaExport\\" + sensor.sname + "(" + sensor.sid + ").csv";
@@ -439,9 +439,9 @@ namespace JalmeLio._Controller
             }
             //輸出csv，以系統預設編碼輸出
             StringBuilder stringBuilder = new System.Text.StringBuilder();
-            for(int i = 0; i < data.data.Count; i++)
+            for(int i = 0; i < exportData.data.Count; i++)
             {
-                Datum item = data.data[i];
+                Datum item = exportData.data[i];
                 string timeDate = item.time;
                 string value = item.value;
                 string[] vs = value.Split('_');
@@ -449,7 +449,7 @@ namespace JalmeLio._Controller
                 for(int j = 0; j < vs.Length; j++)
                 {
                     stringBuilder.Append(vs[j]);
-                    if(j < vs.Length)
+                    if(j < vs.Length - 1)
                     {
                         stringBuilder.Append(",");
                     }
@@ -524,9 +524,14 @@ namespace JalmeLio._Controller
             label_DataTimeArea.Text = "資料區間: " + start + "~" + end;
             //清除圖表內的資料
             chart_DataShow.Series.Clear();
+            string[] typeReplaces = currentSenesor.typename.Split('|');
             for (int i = 0; i < type.Length; i++)
             {
-                Series series = new System.Windows.Forms.DataVisualization.Charting.Series(SensorUnit.setLabel(type[i]) + "(" + colorLabel[i] + ")");
+                // The same label as initChart gives: a non-empty custom name, else the default.
+                string seriseLabel = SensorUnit.setLabel(type[i]);
+                if (currentSenesor.type_replace && i < typeReplaces.Length && typeReplaces[i].Length != 0)
+                    seriseLabel = typeReplaces[i];
+                Series series = new System.Windows.Forms.DataVisualization.Charting.Series(seriseLabel + "(" + colorLabel[i] + ")");
                 series.Color = color[i];
                 series.BorderWidth = 2;
                 series.MarkerStyle = MarkerStyle.Circle;

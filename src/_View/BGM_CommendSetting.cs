@@ -49,7 +49,7 @@ namespace JalmeLio._View
                                 builder.Append("ON");
                             else
                                 builder.Append("OFF");
-                            if (j < status.Length)
+                            if (j < status.Length - 1)
                                 builder.Append("\n");
                         }
                         setting_item.lbValue = builder.ToString();
@@ -98,7 +98,7 @@ namespace JalmeLio._View
                                 builder.Append("ON");
                             else
                                 builder.Append("OFF");
-                            if (j < status.Length)
+                            if (j < status.Length - 1)
                                 builder.Append("\n");
                         }
                         setting_item.lbValue = builder.ToString();

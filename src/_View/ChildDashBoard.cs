@@ -190,6 +190,8 @@ namespace JalmeLio._View
                     }
                     else if (displayItemCount > 0 && displayItemCount != values.Length)
                     {
+                        // Disposing an item also takes it out of the panel and frees its handle.
+                        for (int j = panel_Display.Controls.Count - 1; j >= 0; --j) panel_Display.Controls[j].Dispose();
                         panel_Display.Controls.Clear();
                         createPanelView(currentSensor);
                     }

@@ -72,6 +72,8 @@ namespace JalmeLio._View
             String respond = await apiConnect.sendGet(APIs.GET_SENSORS(APIs.CID));
             Console.WriteLine(respond);
             List<SensorListEntity> sensors = JsonConvert.DeserializeObject<List<SensorListEntity>>(respond);
+            // A failed request gives an empty body and no list: no buttons, and no polling.
+            if (sensors == null) return;
             for (int i = 0; i < sensors.Count; i++)
             {
                 SensorListEntity sensor = sensors[i];
@@ -194,8 +196,18 @@ namespace JalmeLio._View
         private async void timer_GetValue_Tick(object sender, EventArgs e)
         {
             String sendAPI = APIs.GET_CURRENT_DATA(APIs.CID);
-            String respond = await new APIConnect().sendGet(sendAPI);
-            CurrentDataEntity current = JsonConvert.DeserializeObject<CurrentDataEntity>(respond);
+            CurrentDataEntity current;
+            // A poll that fails, times out or answers with no reading list skips this tick.
+            try
+            {
+                String respond = await new APIConnect().sendGet(sendAPI);
+                current = JsonConvert.DeserializeObject<CurrentDataEntity>(respond);
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            if (current == null) return;
             onStatus.currentStatus(current);
             bool isAlarm = false;
             // Buttons are matched to readings by position, so a count mismatch skips the whole

@@ -254,8 +254,8 @@ namespace JalmeLio.Tests
                 string file = Path.Combine(folder, "GalroviaExport", "溫室(S1_2).csv");
                 Assert.StartsWith("輸出成功", message);
                 string[] lines = File.ReadAllLines(file);
-                Assert.EndsWith(",20.0,45.0,", lines[0]);
-                Assert.Contains(lines, line => line.EndsWith(",25.0,60.0,"));
+                Assert.EndsWith(",20.0,45.0", lines[0]);
+                Assert.Contains(lines, line => line.EndsWith(",25.0,60.0"));
                 // Every record of the range: the history and the reports since start-up.
                 Assert.Equal(Field<JalmeLio._Module.Entitiies.HistoryDataEntity>(form, "data").number_of_all, lines.Length);
             });

@@ -61,7 +61,7 @@ namespace JalmeLio.Tests
                 Assert.True(waitingShown);
                 Assert.Equal(new[] { "基本設定", "第1排", "第2排" }, Field<Panel>(settings, "panel_Left").Controls.Cast<Control>().Select(c => c.Text));
                 BGM_SettingItem[] items = Items(settings, "Row0");
-                Assert.Equal(new[] { "大顯", "S1_2", "第1排Relay輸出: ON\n第2排Relay輸出: OFF\n" }, items.Select(i => i.lbValue));
+                Assert.Equal(new[] { "大顯", "S1_2", "第1排Relay輸出: ON\n第2排Relay輸出: OFF" }, items.Select(i => i.lbValue));
 
                 Set<BGM_NormalSettingDialog>(items[0], dialog =>
                 {
@@ -71,9 +71,18 @@ namespace JalmeLio.Tests
                 });
                 Until(() => items[0].lbValue == "新大顯", "new name");
 
+                // OK before the sensor list has come chooses nothing.
+                bool early = false;
+                cloud.Hold(true);
                 Set<BGM_BindChangeDialog>(items[1], dialog =>
                 {
                     ComboBox sensors = Field<ComboBox>(dialog, "combox_JSCSelect");
+                    if (!early)
+                    {
+                        Click(dialog, "metroButton_OK");
+                        early = dialog.Visible;
+                        cloud.Hold(false);
+                    }
                     if (sensors.Items.Count == 0) return false;
                     Assert.Equal(new object[] { "S1_2", "S2", "S3" }, sensors.Items.Cast<object>());
                     sensors.SelectedItem = "S2";
@@ -88,7 +97,7 @@ namespace JalmeLio.Tests
                     Click(dialog, "metroButton_OK");
                     return true;
                 });
-                Until(() => items[2].lbValue == "第1排Relay輸出: ON\n第2排Relay輸出: ON\n", "relay outputs");
+                Until(() => items[2].lbValue == "第1排Relay輸出: ON\n第2排Relay輸出: ON", "relay outputs");
             });
         }
 
@@ -106,6 +115,10 @@ namespace JalmeLio.Tests
                 {
                     Click(dialog, "metroButton_OK");
                     stayedOpen = dialog.Visible;
+                    // Text that is no number sends nothing either.
+                    Field<TextBox>(dialog, "textBox_InputValue").Text = "1-.2";
+                    Click(dialog, "metroButton_OK");
+                    stayedOpen &= dialog.Visible;
                     Field<TextBox>(dialog, "textBox_InputValue").Text = "4.25";
                     Click(dialog, "metroButton_OK");
                     return true;
@@ -224,11 +237,16 @@ namespace JalmeLio.Tests
             Run(() =>
             {
                 ListView list;
-                Mails(out list);
+                MailManager mails = Mails(out list);
                 list.Items[1].Checked = true;
                 Until(() => Rows(list)[1] == "接收 spare@test.example ✓", "receiving e-mail");
-                Pump(0.5);
-                Assert.Equal("接收 spare@test.example ✓", Rows(list)[1]);
+                // A reload that starts while another waits for the list: each shows the list once.
+                cloud.Hold(true);
+                Call(mails, "getData");
+                Call(mails, "getData");
+                cloud.Hold(false);
+                Pump(1);
+                Assert.Equal(new[] { "接收 keep@test.example ✓", "接收 spare@test.example ✓" }, Rows(list));
             });
         }
 

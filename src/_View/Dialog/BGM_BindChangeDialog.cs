@@ -32,6 +32,8 @@ namespace JalmeLio._View.Dialog
         {
             string respond =await new APIConnect().sendGet(APIs.GET_SENSORS(APIs.CID));
             List<SensorListEntity> sensors =JsonConvert.DeserializeObject<List<SensorListEntity>>(respond);
+            // A failed request gives no list, and nothing to choose.
+            if (sensors == null) return;
             List<string> list = new List<string>();
             sensors.ForEach(sensor =>
             {
@@ -50,6 +52,8 @@ namespace JalmeLio._View.Dialog
 
         private void metroButton_OK_Click(object sender, System.EventArgs e)
         {
+            // Before the sensor list has come nothing is chosen, and nothing is sent.
+            if (combox_JSCSelect.SelectedItem == null) return;
             string respond = Monitor_API.changeBindJSC(sid, combox_JSCSelect.SelectedItem.ToString());
             this.respond.inputBoxRespond(respond);
             Close();
@@ -57,7 +61,7 @@ namespace JalmeLio._View.Dialog
 
         /// <summary>
         /// This returns the index of target, or 0 when it is absent, so the first sensor is
-        /// preselected when the current bind is not offered. An empty list also gives 0.
+        /// preselected when the current bind is not offered. An empty list gives -1: no choice.
         /// </summary>
         private int setDefaultSelect(List<string> list,string target)
         {
@@ -65,7 +69,7 @@ namespace JalmeLio._View.Dialog
             {
                 if (list[i] == target) return i;
             }
-            return 0;
+            return list.Count > 0 ? 0 : -1;
         }
 
         protected override void Dispose(bool disposing)

@@ -55,6 +55,8 @@ namespace JalmeLio._View.Dialog
                     break;
                 default:
                     input = trans2SendVaule(input);
+                    // Text that is no number sends nothing either.
+                    if (input.Length == 0) return;
 
                     respond = Monitor_API.modifyMonitorSetting(sid, Monitor_API.sendTAG[setting.type], input, setting.row.ToString());
                     break;
@@ -66,8 +68,7 @@ namespace JalmeLio._View.Dialog
         {
             string text = textBox_InputValue.Text;
             // Digits, backspace (8), '.' and '-' are allowed at any position, since the whole text
-            // is never checked. Text such as "1-.2" reaches the parse in trans2SendVaule and is
-            // sent as "0".
+            // is checked only by the parse in trans2SendVaule. Text such as "1-.2" is not sent.
             if((e.KeyChar < '0' | e.KeyChar > '9') && e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != '-')
             {
                 e.Handled = true;
@@ -81,7 +82,7 @@ namespace JalmeLio._View.Dialog
 
         /// <summary>
         /// This moves the decimal point dp places right and drops any fraction. "3.75" with dp 2
-        /// gives "375", and "3.757" gives 375.7, sent as "375". Text that fails to parse sends "0".
+        /// gives "375", and "3.757" gives 375.7, sent as "375". Text that fails to parse gives "".
         /// </summary>
         private string trans2SendVaule(string input)
         {
@@ -93,7 +94,7 @@ namespace JalmeLio._View.Dialog
             }
             catch (Exception e)
             {
-                return "0";
+                return "";
             }
         }
 
