@@ -276,7 +276,8 @@ class Handler(BaseHTTPRequestHandler):
 
     def answer(self, form):
         url = urlsplit(self.path)
-        q = {k: v[0] for k, v in parse_qs(url.query, keep_blank_values=True).items()}
+        # A password is read from a form body only, never from the URL.
+        q = {k: v[0] for k, v in parse_qs(url.query, keep_blank_values=True).items() if k != 'pwd'}
         q.update(form)
         route = ROUTES.get(url.path)
         status = 200

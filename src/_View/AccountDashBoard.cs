@@ -74,7 +74,9 @@ namespace JalmeLio._View
                 MessageBox.Show("舊密碼錯誤", "通知");
                 return;
             }
-            await new APIConnect().sendGet(APIs.GET_PASSWORD_MODIFY(loginAccount, newPassword));
+            List<KeyValuePair<String, String>> param = new List<KeyValuePair<String, String>>();
+            param.Add(new KeyValuePair<String, String>("pwd", newPassword));
+            await new APIConnect().sendPost(APIs.GET_PASSWORD_MODIFY(loginAccount), param);
             textBox_OldPassword.Clear();
             textBox_NewPassword.Clear();
             MessageBox.Show("密碼修改完成", "通知");
@@ -89,7 +91,9 @@ namespace JalmeLio._View
                 MessageBox.Show("請輸入帳號及密碼", "通知");
                 return;
             }
-            await new APIConnect().sendGet(APIs.GET_MEMBER_INSERT(subid, pwd, checkBox_Supervisor.Checked ? 1 : 0));
+            List<KeyValuePair<String, String>> param = new List<KeyValuePair<String, String>>();
+            param.Add(new KeyValuePair<String, String>("pwd", pwd));
+            await new APIConnect().sendPost(APIs.GET_MEMBER_INSERT(subid, checkBox_Supervisor.Checked ? 1 : 0), param);
             textBox_SubAccount.Clear();
             textBox_SubPassword.Clear();
             getMemberList();

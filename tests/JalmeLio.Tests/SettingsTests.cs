@@ -275,6 +275,7 @@ namespace JalmeLio.Tests
                 oldPassword.Text = "wrong";
                 Assert.Equal("舊密碼錯誤", Message(() => Click(page, "iconButton_Password")));
                 Assert.Equal("pw1", Member("boss").pwd);
+                // The stand-in reads a password from a form body only, never from the URL.
                 oldPassword.Text = "pw1";
                 Assert.Equal("密碼修改完成", Message(() => Click(page, "iconButton_Password")));
                 Assert.Equal("pw1new", Member("boss").pwd);

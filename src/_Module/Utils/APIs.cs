@@ -145,11 +145,11 @@ namespace JalmeLio._Module.Utils
             return string.Format("http://sensor-cloud.example/api/account/password?cid={0}&account={1}", EncodeQueryValue(CID), EncodeQueryValue(account));
         }
         /*
-         *用以覆寫自身密碼的代號
+         *用以覆寫自身密碼的代號，新密碼(pwd)以POST表單送出
          */
-        public static string GET_PASSWORD_MODIFY(String account, String password)
+        public static string GET_PASSWORD_MODIFY(String account)
         {
-            return string.Format("http://sensor-cloud.example/api/account/password?cid={0}&account={1}&pwd={2}", EncodeQueryValue(CID), EncodeQueryValue(account), EncodeQueryValue(password));
+            return string.Format("http://sensor-cloud.example/api/account/password?cid={0}&account={1}", EncodeQueryValue(CID), EncodeQueryValue(account));
         }
 
 
@@ -162,11 +162,11 @@ namespace JalmeLio._Module.Utils
             return "http://sensor-cloud.example/api/account/search?cid=" + EncodeQueryValue(CID);
         }
         /*
-         *新增一位會員至此物件下
+         *新增一位會員至此物件下，密碼(pwd)以POST表單送出
          */
-        public static string GET_MEMBER_INSERT(String subid, String pwd, int supervisor)
+        public static string GET_MEMBER_INSERT(String subid, int supervisor)
         {
-            return "http://sensor-cloud.example/api/account/insert?cid=" + EncodeQueryValue(CID) + "&subid=" + EncodeQueryValue(subid) + "&pwd=" + EncodeQueryValue(pwd) + string.Format("&supervisor={0}", supervisor);
+            return "http://sensor-cloud.example/api/account/insert?cid=" + EncodeQueryValue(CID) + "&subid=" + EncodeQueryValue(subid) + string.Format("&supervisor={0}", supervisor);
         }
         /*
          *刪除此物件下某個會員
